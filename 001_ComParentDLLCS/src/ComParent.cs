@@ -10,6 +10,7 @@ namespace ComParentDLL_CS
             RTR57UApl = 0,
             RTR50Apl
             ,AllApl
+            ,kCOMPORT_SET
         }
         public enum ComKind //通信種別
         {
@@ -40,6 +41,16 @@ namespace ComParentDLL_CS
             ,RTR50C
             ,RTR500C_RTR50C
             ,NoKind
+            ,kRS232C
+            ,kRS232C_DW
+            ,kRS232C_Pretage
+            ,kRS232C_Prestige12
+            ,kRS232C_TR30
+            ,kRS232C_TR30_DW
+            ,kUSB
+            ,kUSB_DW
+            ,kUSB_Prestige
+            ,kUSB_Pretage12
         }
         public enum RemoteKind //対象リモコン種類
         {
@@ -51,7 +62,7 @@ namespace ComParentDLL_CS
 
         //---外部プロシージャ---//
         [DllImport("ComParentDLL.dll")]
-        public static extern int CheckComPortKind(AplKind ak, ComKind ck,out int pnum);
+        public static extern int CheckComPortKind(AplKind ak, ComKind ck,ref int pnum);
    
     }
 }

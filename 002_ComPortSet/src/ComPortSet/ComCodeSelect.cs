@@ -1,3 +1,4 @@
+using static Td5xFibCom_CS.dll.Td5xCom;
 using System.Diagnostics;
 using System.Xml.Serialization;
 namespace ComPortSet {
@@ -47,8 +48,8 @@ namespace ComPortSet {
 			bool retVal = false;
 
 			if(DllWrapper.TdRTR50_CS.TdTR50U_DLLInit()) {
-				DllWrapper.CSetTR50UIrDA_Data setIrDA = new DllWrapper.CSetTR50UIrDA_Data();
-				DllWrapper.CGetTR50UIrDA_Data getIrDA = new DllWrapper.CGetTR50UIrDA_Data();
+				CSetTR50UIrDA_Data setIrDA = new CSetTR50UIrDA_Data();
+				CGetTR50UIrDA_Data getIrDA = new CGetTR50UIrDA_Data();
 				bRate = (ushort)(bRate / 100);
 
 				setIrDA.m_BaudRateL = (byte)(bRate);
@@ -132,7 +133,7 @@ namespace ComPortSet {
 					res = DllWrapper.TdRTR50_CS.TdTR57U_DLLInit();
 				}
 				if(res) {
-					DllWrapper.CGetTR50UInfo_Data getInfo = new DllWrapper.CGetTR50UInfo_Data();
+					CGetTR50UInfo_Data getInfo = new CGetTR50UInfo_Data();
 					if(DllWrapper.TdRTR50_CS.TdTR50U_GetTR50UInfo(getInfo)) {
 						if(getInfo.m_DeviceCode == 1091) {
 							retVal = ComPortKind.TR50U;
@@ -152,31 +153,31 @@ namespace ComPortSet {
 		//************************************************************************
 		public ComMachineKind GetMachineKind_RTR57C(MachineKind m) {
 			if(m == MachineKind.TR5x) {
-				DllWrapper.CGet5Code_Data sCode1 = new DllWrapper.CGet5Code_Data();
+				CGet5Code_Data sCode1 = new CGet5Code_Data();
 				//従来5シリーズの取得
 				if(DllWrapper.TdRTR50_CS.TdTR57C_Get5Code_FibCom(sCode1)) {
 					return GetMachineKind_FromCode_TR5x_57(sCode1.m_5Code);
 				}
-				DllWrapper.CGet5sCode_Data sCode2 = new DllWrapper.CGet5sCode_Data();
+				CGet5sCode_Data sCode2 = new CGet5sCode_Data();
 				if(DllWrapper.TdRTR50_CS.TdTR57C_Get5sCode_FibCom(sCode2)) {
 					return GetMachineKind_FromCode_TR5xS_57(sCode2.m_R5Code);
 				}
 			} else if(m == MachineKind.RTR5x) {
-				DllWrapper.CGetR5Code_Data sCode1 = new DllWrapper.CGetR5Code_Data();
+				CGetR5Code_Data sCode1 = new CGetR5Code_Data();
 				//RTR5シリーズ(5s機種含)の取得
 				if(DllWrapper.TdRTR50_CS.TdTR57C_GetR5Code_FibCom(sCode1)) {
 					return GetMachineKind_FromCode_RTR5x(sCode1.m_R5Code);
 				}
 			} else if(m == MachineKind.TR5xS) {
 				//5s専用コードの取得
-				DllWrapper.CGet5sCode_Data sCode1 = new DllWrapper.CGet5sCode_Data();
+				CGet5sCode_Data sCode1 = new CGet5sCode_Data();
 				if(DllWrapper.TdRTR50_CS.TdTR57C_Get5sCode_FibCom(sCode1)) {
 					if(sCode1.m_R5Code != 0) {
 						return GetMachineKind_FromCode_TR5xS_57(sCode1.m_R5Code);
 					}
 				}
 				//従来５シリーズの取得
-				DllWrapper.CGet5Code_Data sCode2 = new DllWrapper.CGet5Code_Data();
+				CGet5Code_Data sCode2 = new CGet5Code_Data();
 				if(DllWrapper.TdRTR50_CS.TdTR57C_Get5Code_FibCom(sCode2)) {
 					return GetMachineKind_FromCode_TR5x_57(sCode2.m_5Code);
 				}
@@ -191,20 +192,20 @@ namespace ComPortSet {
 		//************************************************************************
 		public ComMachineKind GetMachineKind_TR50U(MachineKind m) {
 			if(m == MachineKind.TR5x) {
-				DllWrapper.CGet5Code_Data sCode1 = new DllWrapper.CGet5Code_Data();
+				CGet5Code_Data sCode1 = new CGet5Code_Data();
 				//従来５シリーズの取得
 				if(DllWrapper.TdRTR50_CS.TdTR50U_Get5Code_FibCom(sCode1)) {
 					return GetMachineKind_FromCode_TR5x(sCode1.m_5Code);
 				}
 			} else if(m == MachineKind.RTR5x) {
-				DllWrapper.CGetR5Code_Data sCode1 = new DllWrapper.CGetR5Code_Data();
+				CGetR5Code_Data sCode1 = new CGetR5Code_Data();
 				//RTR5シリーズ(5s機種含)の取得
 				if(DllWrapper.TdRTR50_CS.TdTR50U_GetR5Code_FibCom(sCode1)) {
 					return GetMachineKind_FromCode_RTR5x(sCode1.m_R5Code);
 				}
 			} else if(m == MachineKind.TR5xS) {
 				//5s専用コードの取得
-				DllWrapper.CGet5sCode_Data sCode1 = new DllWrapper.CGet5sCode_Data();
+				CGet5sCode_Data sCode1 = new CGet5sCode_Data();
 				if(SetBaudRateTR5xS(2400) && DllWrapper.TdRTR50_CS.TdTR50U_Get5sCode_FibCom(sCode1)) {
 					return GetMachineKind_FromCode_TR5xS(sCode1.m_R5Code);
 				}
@@ -218,20 +219,20 @@ namespace ComPortSet {
 		//************************************************************************
 		public ComMachineKind GetMachineKind_RTR57U(MachineKind m) {
 			if(m == MachineKind.TR5x) {
-				DllWrapper.CGet5Code_Data sCode1 = new DllWrapper.CGet5Code_Data();
+				CGet5Code_Data sCode1 = new CGet5Code_Data();
 				//従来５シリーズの取得
 				if(DllWrapper.TdRTR50_CS.TdTR57U_Get5Code_FibCom(sCode1)) {
 					return GetMachineKind_FromCode_TR5x_57(sCode1.m_5Code);
 				}
 			} else if(m == MachineKind.RTR5x) {
-				DllWrapper.CGetR5Code_Data sCode1 = new DllWrapper.CGetR5Code_Data();
+				CGetR5Code_Data sCode1 = new CGetR5Code_Data();
 				//RTR5シリーズ(5s機種含)の取得
 				if(DllWrapper.TdRTR50_CS.TdTR57U_GetR5Code_FibCom(sCode1)) {
 					return GetMachineKind_FromCode_RTR5x(sCode1.m_R5Code);
 				}
 			} else if(m == MachineKind.TR5xS) {
 				//5s専用コードの取得
-				DllWrapper.CGet5sCode_Data sCode1 = new DllWrapper.CGet5sCode_Data();
+				CGet5sCode_Data sCode1 = new CGet5sCode_Data();
 				if(DllWrapper.TdRTR50_CS.TdTR57U_Get5sCode_FibCom(sCode1)) {
 					return GetMachineKind_FromCode_TR5xS_57(sCode1.m_R5Code);
 				}
@@ -374,7 +375,7 @@ namespace ComPortSet {
 			retVal.mComKind = ComMachineKind.NoCode;
 			retVal.pKind = ComPortKind.NoPort;
 
-			DllWrapper.CGet5NowData_Data sCode = new DllWrapper.CGet5NowData_Data();
+			CGet5NowData_Data sCode = new CGet5NowData_Data();
 
 			if(portSetting == ComPortKind.TR50U) {
 				if(DllWrapper.TdRTR50_CS.TdTR50U_DLLInit()) {
@@ -409,12 +410,12 @@ namespace ComPortSet {
 					return retVal;
 				}
 				if(mSeries == MachineKind.TR5x) {
-					DllWrapper.CGet5Code_Data getCode = new DllWrapper.CGet5Code_Data();
+					CGet5Code_Data getCode = new CGet5Code_Data();
 					if(DllWrapper.TdRTR50_CS.TdTR50C_Get5Code_FibCom(getCode)) {
 						mComKind = GetMachineKind_FromCode_TR5x(getCode.m_5Code);
 					}
 				} else if(mSeries == MachineKind.TR5xS) {
-					DllWrapper.CGet5sCode_Data getCode = new DllWrapper.CGet5sCode_Data();
+					CGet5sCode_Data getCode = new CGet5sCode_Data();
 					if(DllWrapper.TdRTR50_CS.TdTR50C_Get5sCode_FibCom(getCode)) {
 						mComKind = GetMachineKind_FromCode_TR5xS(getCode.m_R5Code);
 					}
@@ -443,7 +444,7 @@ namespace ComPortSet {
 			retVal.mComKind = ComMachineKind.NoCode;
 			retVal.pKind = ComPortKind.NoPort;
 
-			DllWrapper.CGet5NowData_Data sCode = new DllWrapper.CGet5NowData_Data();
+			CGet5NowData_Data sCode = new CGet5NowData_Data();
 			if(portSetting == ComPortKind.RTR57U) {
 				if(DllWrapper.TdRTR50_CS.TdTR57U_DLLInit()) {
 					if(DllWrapper.TdRTR50_CS.TdTR57U_Get5NowData_FibCom(sCode)) {
@@ -505,7 +506,7 @@ namespace ComPortSet {
 		// 改訂日：2009/12/25
 		//************************************************************************
 		private ComCheckState	TR57C_TR5S_GetCode() {
-			DllWrapper.CGet5sCode_Data getCode = new DllWrapper.CGet5sCode_Data();
+			CGet5sCode_Data getCode = new CGet5sCode_Data();
 			ComCheckState retVal = new ComCheckState();
 			retVal.mComKind = ComMachineKind.NoCode;
 			retVal.pKind = ComPortKind.NoPort;
@@ -527,7 +528,7 @@ namespace ComPortSet {
 		// 改訂日：2009/12/25
 		//************************************************************************
 		private ComCheckState	TR57C_TR5_GetCode() {
-			DllWrapper.CGet5Code_Data getCode = new DllWrapper.CGet5Code_Data();
+			CGet5Code_Data getCode = new CGet5Code_Data();
 			ComCheckState retVal = new ComCheckState();
 			retVal.mComKind = ComMachineKind.NoCode;
 			retVal.pKind = ComPortKind.NoPort;

@@ -160,8 +160,8 @@ namespace ComPortSet {
     public ComKindName GetComKindName( ComPortKind port )
     {
         ComKindName kindName = ComKindName.RS232C;
-        // Only RTR57DC and RTR57C count as RS232C; every other ComPortKind value yields USB.
-        if ( port == ComPortKind.RTR57DC || port == ComPortKind.RTR57C )
+        // Only TR50C and RTR57C count as RS232C; every other ComPortKind value yields USB.
+        if ( port == ComPortKind.TR50C || port == ComPortKind.RTR57C )
         {
             kindName = ComKindName.RS232C;
         }
@@ -392,12 +392,12 @@ namespace ComPortSet {
 
         ComPortKind kindflag  = RegXml.ReadPortKind_Reg();  //RS232CかUSBか
  
-	    string inipath = com.GetPortCode_USB();
+	    ComPortKind inipath = com.GetPortCode_USB();
  	    // eKind tells CheckComPortKind which link type to search, taken from the radio buttons.
  	    if (RS232CRadioButton.Checked) {
-		    eKind = ComParentDLL_CS.ComParent.ComKind.kRS232C;
+		    eKind = ComParentDLL_CS.ComParent.ComKind.RS232C;
 	    } else {
-		    eKind = ComParentDLL_CS.ComParent.ComKind.kUSB;
+		    eKind = ComParentDLL_CS.ComParent.ComKind.USB;
 	    }
 
         // port starts as the combo selection, or 0 when the list is empty, and is passed by ref;
@@ -408,9 +408,9 @@ namespace ComPortSet {
         }
 
 	    if (RS232CRadioButton.Checked) {
-		    eKind = ComParentDLL_CS.ComParent.ComKind.kRS232C;
+		    eKind = ComParentDLL_CS.ComParent.ComKind.RS232C;
 	    } else {
-		    eKind = ComParentDLL_CS.ComParent.ComKind.kUSB;
+		    eKind = ComParentDLL_CS.ComParent.ComKind.USB;
 	    }
         // The search text is set before the call, which keeps this handler waiting until it
         // returns.

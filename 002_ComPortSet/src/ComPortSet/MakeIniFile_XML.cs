@@ -1,3 +1,4 @@
+using static Td5xFibCom_CS.dll.Td5xCom;
 using DllWrapper;
 using System;
 using System.Windows.Forms;

@@ -1,0 +1,15 @@
+using JalroTix;
+using Xunit;
+
+public class LauncherTests
+{
+    [Fact]
+    public void DateFormatRoundTrip()
+    {
+        CommonAplInfo cap = new CommonAplInfo();
+        cap.SetDateFormat((int)DateFormat.DMY);
+        int format = 0;
+        new CommonAplInfo().GetDateFormat(ref format);
+        Assert.Equal((int)DateFormat.DMY, format);
+    }
+}
