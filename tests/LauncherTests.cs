@@ -6,6 +6,7 @@ public class LauncherTests
     [Fact]
     public void DateFormatRoundTrip()
     {
+        if (Child.Relaunched(this)) return;
         CommonAplInfo cap = new CommonAplInfo();
         cap.SetDateFormat((int)DateFormat.DMY);
         int format = 0;
