@@ -28,6 +28,8 @@ namespace ComPortSet
 
 		public void WritePortKind_Reg(int pk)
 		{
+			xmlIni.ComKindInfo = (pk == 0) ? dDef.ComKindInfo_KeyName_RS232C : dDef.ComKindInfo_KeyName_USB;
+
 			RegistryKey _keyNode = Registry.CurrentUser.CreateSubKey(@"Software\NORLERIA CORPORATION\NORLERIA Recorder for Windows\Settings");
 			
 			if(_keyNode != null)
