@@ -66,7 +66,7 @@ namespace JalroTix
             bool bStart = false;
             string strClassName = rXML.GetClassName(nID);
             string strExeTitle = rXML.GetExeTitleName(nID);
-            string strExeName = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\" + rXML.GetExeName(nID);
+            string strExeName = Path.Combine(Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName), rXML.GetExeName(nID));
             string strCmdLine = rXML.GetCmdLine(nID);
 
             //クラス・クラスのキャプションから該当アプリの特定・取得
