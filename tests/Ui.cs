@@ -38,6 +38,12 @@ static class Ui
         return f => Find<Button>(f, b => b.Text.Replace("&", "") == caption).PerformClick();
     }
 
+    // Clicks a control that has no PerformClick.
+    public static void Click(Control control)
+    {
+        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+    }
+
     public static T Find<T>(Control parent, Func<T, bool> match) where T : Control
     {
         foreach (Control c in parent.Controls)

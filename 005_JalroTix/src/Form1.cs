@@ -217,8 +217,9 @@ namespace JalroTix
 		private void MenuCustom(ref ToolStripMenuItem sMenu, int menuBarNum, int rngMenuCount)
 		{
 			// Actions are bound by position, not caption. Bar 1 item 0 opens the date format
-			// dialog and item 1 toggles the toolbar; bar 2 items 0 to 4 open help, version, update
-			// and help files. Reordering the XML entries changes which caption does what.
+			// dialog, item 1 toggles the toolbar and item 2 opens the small menu; bar 2 items 0 to
+			// 5 open help, version, update, help files and the update settings. Reordering the XML
+			// entries changes which caption does what.
 			switch (menuBarNum)
 			{
 				case 1:
@@ -233,6 +234,10 @@ namespace JalroTix
 						sMenu.Checked = m_dispToolbarFlag;
 						sMenu.CheckOnClick = true;
 						sMenu.CheckStateChanged += new System.EventHandler(this.menuStrip_disptoolbar_Click);
+					}
+					else if (rngMenuCount==2)
+					{
+						sMenu.Click += new System.EventHandler(this.menuStrip_dispicon_Click);
 					}
 					break;
 
@@ -256,6 +261,10 @@ namespace JalroTix
                     else if (rngMenuCount == 4)
                     {
                         sMenu.Click += new System.EventHandler(this.menuStrip_helprecognition_Click);
+                    }
+                    else if (rngMenuCount == 5)
+                    {
+                        sMenu.Click += new System.EventHandler(this.menuStrip_helpsetnewver_Click);
                     }
 					break;
 
