@@ -1,7 +1,7 @@
 /*
  * A modal dialog for choosing whether dates are shown month-day-year or day-month-year. On load it
  * reads the stored format number through CommonAplInfo and checks the matching radio button. OK
- * writes the chosen number back through the same object and disposes the form, and Cancel disposes
+ * writes the chosen number back through the same object and closes the form, and Cancel closes
  * it without saving. The help button opens a compiled help file next to the executable. If that
  * file is missing, or no process is returned, it shows a localized warning titled with the text
  * from the XML data.
@@ -207,14 +207,14 @@ namespace JalroTix
 
 			cap.SetDateFormat(DateFormatNum);
 
-			// Disposing the form ends the modal ShowDialog call, so the caller resumes after this.
-			this.Dispose();
+			// Closing the form ends the modal ShowDialog call, so the caller resumes after this.
+			this.Close();
 		}
 
 		// Cancelbutton
 		private void Cancelbutton_Click(object sender, System.EventArgs e)
 		{
-			this.Dispose();
+			this.Close();
 		}
 
 		// Helpbutton

@@ -3,7 +3,7 @@
  * columns above a separator and devices fill two columns below it, and each box is ticked from the
  * host's display-state bytes. The constructor must count entries and derive row counts before
  * MyInitializeComponent, because every layout step depends on them. OK writes 1 or 0 per box back
- * to the host's mdlDisp and disposes the dialog; Cancel disposes without writing. Help opens a
+ * to the host's mdlDisp and closes the dialog; Cancel closes without writing. Help opens a
  * compiled help file beside the executable.
  */
 using System;
@@ -279,11 +279,11 @@ namespace JalroTix {
 			}
 			HostForm.mdlDisp = m_mdlDispState;
 
-			base.Dispose();
+			base.Close();
 		}
 
 		private void Cancelbutton_Click (object sender, EventArgs e) {
-			base.Dispose();
+			base.Close();
 		}
 
 		private void Helpbutton_Click (object sender, EventArgs e) {

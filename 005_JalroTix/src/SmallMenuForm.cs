@@ -2,9 +2,9 @@
  * Shows a borderless strip sized to its bitmap and handles everything by hit-testing pointer
  * coordinates. GetClickID sorts a point into exit, back, frame or tool-button areas, and GetBtnNum
  * turns X into a tool index. Mouse moves update tooltips and the cursor. Mouse down starts a tool,
- * disposes the host, or shows the host and disposes this form; mouse up moves the window. The move
- * handler and the tooltip setters share wkMousePos, so a tip is re-shown only when the pointer's
- * point changes.
+ * closes this form and then disposes the host, or shows the host and closes this form; mouse up
+ * moves the window. The move handler and the tooltip setters share wkMousePos, so a tip is re-shown
+ * only when the pointer's point changes.
  */
 using System.ComponentModel;
 using System.Drawing;
@@ -285,13 +285,16 @@ namespace JalroTix {
 				prStart.MyProcessStart(btnNum);
 			} else if (wRet == clickRetID.exit_ID) {
 				// 終了ボタン
-				HostForm.Dispose();
+				// The host is disposed once this strip's modal loop has ended, so that the
+				// launcher's own message loop sees its main form go and ends.
+				this.Close();
+				HostForm.BeginInvoke(new MethodInvoker(HostForm.Dispose));
 
 			} else if (wRet == clickRetID.disp_ID) {
 				// 戻るボタン
 				HostForm.Show();
-				// The host is shown again before this form is disposed.
-				this.Dispose();
+				// The host is shown again before this form is closed.
+				this.Close();
 			}
 
 			return;
