@@ -31,9 +31,10 @@ static class Child
         psi.EnvironmentVariables["MONO_IOMAP"] = "all";
         using (Process p = Process.Start(psi))
         {
-            string error = p.StandardError.ReadToEnd();
+            var error = p.StandardError.ReadToEndAsync();
+            if (!p.WaitForExit(120000)) p.Kill();
             p.WaitForExit();
-            Assert.True(p.ExitCode == 0, error);
+            Assert.True(p.ExitCode == 0, error.Result);
         }
         Directory.Delete(home, true);
         return true;

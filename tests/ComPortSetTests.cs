@@ -150,10 +150,10 @@ public class ComPortSetTests
     {
         if (Child.Relaunched(this)) return;
         Form1 form = Open(0, 1, "1,3", "tr30:3");
-        var seen = Click(form, "AutoFind_button");
+        var seen = Click(form, "AutoFind_button", Ui.Press("OK"));
         Assert.Equal("RTR-500DCをRTR-57モードに切り替えてご使用ください。", seen.Single());
         Environment.SetEnvironmentVariable("STUB_COLLECTOR", null);
-        seen = Click(form, "AutoFind_button");
+        seen = Click(form, "AutoFind_button", Ui.Press("OK"));
         Assert.StartsWith("Could not find DataCollector.", seen.Single());
         Assert.False(form.IsDisposed);
         Assert.Equal(1, Stored("ComPort_Num"));

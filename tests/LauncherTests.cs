@@ -37,7 +37,7 @@ public class LauncherTests
     }
 
     // Waits for a process started from ComPortSet.exe, stops it and says whether there was one.
-    static bool ComPortSetStarted()
+    internal static bool ComPortSetStarted()
     {
         for (int i = 0; i < 100; i++)
         {
@@ -100,7 +100,7 @@ public class LauncherTests
     {
         if (Child.Relaunched(this)) return;
         JalroTix.Form1 form = Open();
-        var seen = Ui.Handling(() => MenuItem(form, 0, "TR-7xU Data").PerformClick());
+        var seen = Ui.Handling(() => MenuItem(form, 0, "TR-7xU Data").PerformClick(), Ui.Press("OK"));
         Assert.Equal(new[] { StartExeErr }, seen);
     }
 
@@ -111,7 +111,7 @@ public class LauncherTests
         JalroTix.Form1 form = Open();
         foreach (string item in new[] { "Help Topics", "Get New Version", "IrDA Help", "Driver Help", "Update Settings" })
         {
-            var seen = Ui.Handling(() => MenuItem(form, 2, item).PerformClick());
+            var seen = Ui.Handling(() => MenuItem(form, 2, item).PerformClick(), Ui.Press("OK"));
             Assert.Equal(new[] { StartExeErr }, seen);
         }
     }
