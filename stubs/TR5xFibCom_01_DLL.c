@@ -4,6 +4,8 @@
  * environment:
  *   STUB_COLLECTOR         "usb" when a collector is attached by USB
  *   STUB_USB_DEVICE_CODE   the collector's device code (default 1091, a TR-50U)
+ *   STUB_FIRMWARE_VERSION  its firmware version code (default 0)
+ *   STUB_NOW_DATA          its current reading, as the raw value it sends (default 0)
  * With nothing set, no collector answers.
  */
 #include <stdlib.h>
@@ -17,6 +19,12 @@ typedef struct {                     /* Td5xCom.CGetTR50UInfo_Data */
     unsigned char m_OptionalMemoryArea[16];
     unsigned char m_AutoWakeup[6];
 } CGetTR50UInfo_Data;
+
+typedef struct {                     /* Td5xCom.CGet5NowData_Data */
+    unsigned char mCodeData;
+    unsigned short NowData;
+    unsigned char DataCollectorID;
+} CGet5NowData_Data;
 
 static int env_int(const char *name, int dflt)
 {
@@ -45,5 +53,17 @@ int TdTR50U_GetTR50UInfo(CGetTR50UInfo_Data *info)
     if (!usb_attached())
         return 0;
     info->m_DeviceCode = (unsigned short)env_int("STUB_USB_DEVICE_CODE", 1091);
+    info->m_FirmwareVersion = (unsigned short)env_int("STUB_FIRMWARE_VERSION", 0);
+    return 1;
+}
+
+/* The current reading of a TR-5 series logger in real-time measurement (code 0). */
+int TdTR50U_Get5NowData_FibCom(CGet5NowData_Data *now)
+{
+    if (!usb_attached())
+        return 0;
+    now->mCodeData = 0;
+    now->NowData = (unsigned short)env_int("STUB_NOW_DATA", 0);
+    now->DataCollectorID = 0;
     return 1;
 }
