@@ -1,7 +1,6 @@
 /*
  * Stand-in for ComParentDLL.dll, the native driver that searches for the data collector. The
  * collector is simulated from the environment:
- *   STUB_COM_PORTS  the COM port numbers that exist, e.g. "1,3"
  *   STUB_COLLECTOR  where the collector is attached: "rs232c:N" (on COM N), "tr30:N" (on COM N,
  *                   in TR-30 mode) or "usb"
  * With nothing set, nothing is found. The numbers are those of ComParent's C# enums.
@@ -12,20 +11,6 @@
 enum { kUSB_Link = 0, kRS232C_Link = 1 };                       /* ComParent.ComKind */
 enum { NoKind = 16, kRS232C = 17, kRS232C_TR30 = 21, kUSB = 23 }; /* ComParent.ComportKind */
 
-static int port_exists(int port)
-{
-    const char *list = getenv("STUB_COM_PORTS");
-    char *end;
-    while (list != NULL && *list != '\0') {
-        if (strtol(list, &end, 10) == port && end != list)
-            return 1;
-        list = strchr(list, ',');
-        if (list != NULL)
-            list++;
-    }
-    return 0;
-}
-
 /* Searches the link kind ck; on a find, sets *pnum to the collector's port and returns its kind. */
 int CheckComPortKind(int ak, int ck, int *pnum)
 {
@@ -35,10 +20,7 @@ int CheckComPortKind(int ak, int ck, int *pnum)
     if (ck == kUSB_Link && strcmp(where, "usb") == 0)
         return kUSB;
     if (ck == kRS232C_Link && (strncmp(where, "rs232c:", 7) == 0 || strncmp(where, "tr30:", 5) == 0)) {
-        int port = atoi(strchr(where, ':') + 1);
-        if (!port_exists(port))
-            return NoKind;
-        *pnum = port;
+        *pnum = atoi(strchr(where, ':') + 1);
         return (where[0] == 't') ? kRS232C_TR30 : kRS232C;
     }
     return NoKind;
