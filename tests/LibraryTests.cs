@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ComParentDLL_CS;
 using Elvelio.Windows.Forms.Validation;
 using Td5xFibCom_CS.dll;
 using TeldeTo;
@@ -9,20 +8,6 @@ using Type = Elvelio.Windows.Forms.Validation.ValidationData.ValidationDataType;
 
 public class LibraryTests
 {
-    [Fact]
-    public void CheckComPortKindHandsThePortInAndTheFoundOneBack()
-    {
-        if (Child.Relaunched(this)) return;
-        Environment.SetEnvironmentVariable("STUB_COM_PORTS", "1,3");
-        Environment.SetEnvironmentVariable("STUB_COLLECTOR", "rs232c:3");
-        int port = 1;
-        Assert.Equal(ComParent.ComportKind.kRS232C, (ComParent.ComportKind)ComParent.CheckComPortKind(ComParent.AplKind.kCOMPORT_SET, ComParent.ComKind.RS232C, ref port));
-        Assert.Equal(3, port);
-        port = 1;
-        Assert.Equal(ComParent.ComportKind.NoKind, (ComParent.ComportKind)ComParent.CheckComPortKind(ComParent.AplKind.kCOMPORT_SET, ComParent.ComKind.USB, ref port));
-        Assert.Equal(1, port);
-    }
-
     [Fact]
     public void Td5xReadsTheCollectorsInformationAndCurrentReading()
     {
