@@ -36,9 +36,10 @@ namespace JalroTix
 
         public void GetWindowSize(ref int width, ref int height, ref int x, ref int y)
         {
-            if (GetValue("WindowWidth") != null)
+            object storedWidth = GetValue("WindowWidth");
+            if (storedWidth != null)
             {
-                width = (int)GetValue("WindowWidth");
+                width = (int)storedWidth;
                 height = (int)GetValue("WindowHeight");
                 x = (int)GetValue("WindowX");
                 y = (int)GetValue("WindowY");
