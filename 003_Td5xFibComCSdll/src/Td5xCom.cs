@@ -1017,7 +1017,7 @@ namespace Td5xFibCom_CS.dll
             /// <param name="bNo">ドライバから返されるエラー番号</param>
             /// <returns>TRUE：成功</returns>
             [DllImport("TdR5_CmnUSBDLL.dll")]
-            public extern static Int32 TdR5USB_RTRReadComm(byte[] lpvBuf, UInt64 timeout, UInt64 nRecv, int bNo);
+            public extern static Int32 TdR5USB_RTRReadComm(byte[] lpvBuf, UInt64 timeout, ref UInt64 nRecv, ref int bNo);
             /// <summary>
             /// 接続確認
             /// </summary>
@@ -1273,7 +1273,7 @@ namespace Td5xFibCom_CS.dll
             public static extern bool TdTR50U_GetR5MemoReadByte_FibCom
                     (
                         [In, Out]byte readAdr,
-                        [In, Out]byte readData
+                        [In, Out]ref byte readData
                     );
             /// <summary>
             /// TR-5i メモリ 全サイクル read関数
@@ -1844,7 +1844,7 @@ namespace Td5xFibCom_CS.dll
             [DllImport("TR5xFibCom_01_DLL.dll")]
             public static extern bool TdTR57U_GetR5MemoReadByte_FibCom(
                     [In, Out]byte readAdr,
-                    [In, Out]byte readData
+                    [In, Out]ref byte readData
                     );
             /// <summary>
             /// ＴＲ－５ｉのメモリー取得要求具体関数
