@@ -86,7 +86,7 @@ namespace DllWrapper	// 名前空間：DllWrapper
 
 		[DllImport("TR5xFibCom_01_DLL.dll", EntryPoint="TdTR50U_GetR5MemoReadByte_FibCom")]
 		[return: MarshalAs(UnmanagedType.Bool)]
-		public static extern Boolean TdTR50U_GetR5MemoReadByte_FibCom([In, Out]System.Byte readAdr, [In, Out]System.Byte readData);
+		public static extern Boolean TdTR50U_GetR5MemoReadByte_FibCom([In, Out]System.Byte readAdr, [In, Out]ref System.Byte readData);
 
 		[DllImport("TR5xFibCom_01_DLL.dll", EntryPoint="TdTR50U_GetR5MemoReadAll_FibCom")]
 		[return: MarshalAs(UnmanagedType.Bool)]
@@ -213,7 +213,7 @@ namespace DllWrapper	// 名前空間：DllWrapper
 
 		[DllImport("TR5xFibCom_01_DLL.dll", EntryPoint="TdTR57U_GetR5MemoReadByte_FibCom")]
 		[return: MarshalAs(UnmanagedType.Bool)]
-		public static extern Boolean TdTR57U_GetR5MemoReadByte_FibCom([In, Out]System.Byte readAdr, [In, Out]System.Byte readData);
+		public static extern Boolean TdTR57U_GetR5MemoReadByte_FibCom([In, Out]System.Byte readAdr, [In, Out]ref System.Byte readData);
 
 		[DllImport("TR5xFibCom_01_DLL.dll", EntryPoint="TdTR57U_GetR5MemoReadAll_FibCom")]
 		[return: MarshalAs(UnmanagedType.Bool)]
@@ -537,7 +537,7 @@ namespace DllWrapper	// 名前空間：DllWrapper
 		[DllImport("TdR5_CmnUSBDLL.dll", EntryPoint="TdR5USB_RTRWriteComm")]
 		public static extern Int32 TdR5USB_RTRWriteComm( [In, Out]byte[] lpvBuf );
 		[DllImport("TdR5_CmnUSBDLL.dll", EntryPoint="TdR5USB_RTRReadComm")]
-		public static extern Int32 TdR5USB_RTRReadComm( [In, Out]byte[] lpvBuf, [In, Out]ulong timeout, [In, Out]ulong nRecv, [In, Out]Int32 bNo );
+		public static extern Int32 TdR5USB_RTRReadComm( [In, Out]byte[] lpvBuf, [In, Out]ulong timeout, [In, Out]ref ulong nRecv, [In, Out]ref Int32 bNo );
 		[DllImport("TdR5_CmnUSBDLL.dll", EntryPoint="TdR5USB_IsConnect")]
 		public static extern Int32 TdR5USB_IsConnect();
 		[DllImport("TdR5_CmnUSBDLL.dll", EntryPoint="TdR5USB_RTRReadComm_S")]
