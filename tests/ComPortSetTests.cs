@@ -201,6 +201,36 @@ public class ComPortSetTests
     }
 
     [Fact]
+    public void RecordStartSettingsComeBackAtTheNextStart()
+    {
+        if (Child.Relaunched(this)) return;
+        MakeIniFile_XML xml = MakeIniFile_XML.GetInstance();
+        var tr5 = new Td5xFibCom_CS.dll.Td5xCom.CGet5HeaderData_Data();
+        tr5.InitDef();
+        tr5.RecStartTime = System.Text.Encoding.ASCII.GetBytes("202612181230000");
+        xml.RecStartSettings_TR5(tr5);
+        var tr5s = new Td5xFibCom_CS.dll.Td5xCom.CGet5sHeader_Data();
+        tr5s.InitDef();
+        tr5s.UserNameStr = "Freezer";
+        tr5s.LTempr = unchecked((ushort)-10);
+        tr5s.ArmLED = 1;
+        xml.RecStartSettings_TR5S(tr5s);
+        var rtr5 = new Td5xFibCom_CS.dll.Td5xCom.CGetR5Header_Data();
+        rtr5.InitDef();
+        rtr5.LTempr = unchecked((ushort)-200);
+        rtr5.UTempr = 300;
+        xml.RecStartSettings_RTR5(rtr5);
+
+        MakeIniFile_XML next = new MakeIniFile_XML();
+        Assert.Equal(tr5.RecStartTime, next.GetRecStartTableInfo_TR5.RecStartTime);
+        Assert.Equal("Freezer", next.GetRecStartTableInfo_TR5S.UserNameStr);
+        Assert.Equal(tr5s.LTempr, next.GetRecStartTableInfo_TR5S.LTempr);
+        Assert.Equal(1, next.GetRecStartTableInfo_TR5S.ArmLED);
+        Assert.Equal(rtr5.LTempr, next.GetRecStartTableInfo_RTR5.LTempr);
+        Assert.Equal(300, next.GetRecStartTableInfo_RTR5.UTempr);
+    }
+
+    [Fact]
     public void OnlyTr50cAndRtr57cCountAsRs232c()
     {
         if (Child.Relaunched(this)) return;

@@ -148,7 +148,7 @@ namespace ComPortSet
                             xmlw.WriteElementString("Detail_Settings_GetData_AutoFile", m_AutoFileName);
                             xmlw.WriteElementString("RecStartConfirm", m_RecStartConfirm);
                             xmlw.WriteElementString("RecIntvl_RecSt", m_shdData_TR5.Interval.ToString());
-                            string strTime = CMyUty.ConvertBytesToStr(m_shdData_ALL.RecStartTime, CommonUty.ByteSize.One);
+                            string strTime = CMyUty.ConvertBytesToStr(m_shdData_TR5.RecStartTime, CommonUty.ByteSize.One);
                             xmlw.WriteElementString("RecStartTime_RecSt", strTime);
                             xmlw.WriteElementString("RecStartMode_RecSt", m_shdData_TR5.RecStartMode.ToString());
                             xmlw.WriteElementString("RecMode_RecSt", m_shdData_TR5.RecMode.ToString());
@@ -244,6 +244,7 @@ namespace ComPortSet
             finally
             {
                 _mut.ReleaseMutex();	//セマフォを解放
+                _mut.Close();
             }
         }
 
@@ -401,7 +402,7 @@ namespace ComPortSet
             }
             else
             {
-                if (RecStartConfirm != null)
+                if (RecStartConfirm == null)
                 {
                     RecStartConfirm = "0";
                 }
@@ -434,7 +435,7 @@ namespace ComPortSet
                     m_shdData_TR5.ch1NameStr = MyReadXML("RegIniTR5.xml", "ChName_RecSt", ""); //--ユーザー名
 
                     buf = MyReadXML("RegIniTR5.xml", "RecStartTime_RecSt", ""); //--記録開始時間
-                    if (buf[0] == '2') m_shdData_TR5.RecStartTime = Encoding.GetEncoding(0).GetBytes(buf);
+                    if (buf != "" && buf[0] == '2') m_shdData_TR5.RecStartTime = Encoding.GetEncoding(0).GetBytes(buf);
 
                     buf = MyReadXML("RegIniTR5.xml", "RecStartMode_RecSt", ""); //--記録開始モード
                     if (buf != "") m_shdData_TR5.RecStartMode = Convert.ToByte(buf);
@@ -467,7 +468,7 @@ namespace ComPortSet
 
 
                     buf = MyReadXML("RegIniRTR5.xml", "RecStartTime_RecSt", ""); //--記録開始時間
-                    if (buf[0] == '2') m_shdData_RTR5.RecStartTime = Encoding.GetEncoding(0).GetBytes(buf);
+                    if (buf != "" && buf[0] == '2') m_shdData_RTR5.RecStartTime = Encoding.GetEncoding(0).GetBytes(buf);
 
                     buf = MyReadXML("RegIniRTR5.xml", "RecStartMode_RecSt", ""); //--記録開始モード
                     if (buf != "") m_shdData_RTR5.RecStartMode = Convert.ToByte(buf);
@@ -482,10 +483,10 @@ namespace ComPortSet
                     if (buf != "") m_shdData_RTR5.Unit = Convert.ToByte(buf);
 
                     buf = MyReadXML("RegIniRTR5.xml", "LTempr_RecSt", "");
-                    if (buf != "") m_shdData_RTR5.LTempr = (ushort)Convert.ToInt16(buf);
+                    if (buf != "") m_shdData_RTR5.LTempr = (ushort)Convert.ToInt32(buf);
 
                     buf = MyReadXML("RegIniRTR5.xml", "UTempr_RecSt", "");
-                    if (buf != "") m_shdData_RTR5.UTempr = (ushort)Convert.ToInt16(buf);
+                    if (buf != "") m_shdData_RTR5.UTempr = (ushort)Convert.ToInt32(buf);
 
                     break;
                 }
@@ -507,11 +508,11 @@ namespace ComPortSet
                     buf = MyReadXML("RegIniTR5S.xml", "RecIntvl_RecSt", ""); //--計測間隔
                     if (buf != "") m_shdData_TR5S.Interval = Convert.ToUInt16(buf);
 
-                    m_shdData_ALL.UserNameStr =   //--ユーザー名
+                    m_shdData_TR5S.UserNameStr =   //--ユーザー名
                         MyReadXML("RegIniTR5S.xml", "ChName_RecSt", "");
 
                     buf = MyReadXML("RegIniTR5S.xml", "RecStartTime_RecSt", ""); //--記録開始時間
-                    if (buf[0] == '2') m_shdData_TR5S.RecStartTime = Encoding.GetEncoding(0).GetBytes(buf);
+                    if (buf != "" && buf[0] == '2') m_shdData_TR5S.RecStartTime = Encoding.GetEncoding(0).GetBytes(buf);
 
                     buf = MyReadXML("RegIniTR5S.xml", "MoveAvrg_RecSt", "");
                     if (buf != "") m_shdData_TR5S.MvAvrg = Convert.ToByte(buf);
@@ -529,10 +530,10 @@ namespace ComPortSet
                     if (buf != "") m_shdData_TR5S.LimitJdg = Convert.ToUInt16(buf);
 
                     buf = MyReadXML("RegIniTR5S.xml", "LTempr_RecSt", "");
-                    if (buf != "") m_shdData_TR5S.LTempr = (ushort)Convert.ToInt16(buf);
+                    if (buf != "") m_shdData_TR5S.LTempr = (ushort)Convert.ToInt32(buf);
 
                     buf = MyReadXML("RegIniTR5S.xml", "UTempr_RecSt", "");
-                    if (buf != "") m_shdData_TR5S.UTempr = (ushort)Convert.ToInt16(buf);
+                    if (buf != "") m_shdData_TR5S.UTempr = (ushort)Convert.ToInt32(buf);
 
                     buf = MyReadXML("RegIniTR5S.xml", "ArmLED_RecSt", "");
                     if (buf != "") m_shdData_TR5S.ArmLED = Convert.ToByte(buf);
