@@ -72,6 +72,16 @@ public class ComPortSetTests
     }
 
     [Fact]
+    public void AStoredCom8IsListedAmongCom1To8()
+    {
+        if (Child.Relaunched(this)) return;
+        Form1 form = Open(0, 8, "1,8");
+        Assert.False(Ui.Named<CheckBox>(form, "COM9Up_checkBox").Checked);
+        Assert.Equal(new[] { "1", "8" }, Listed(form));
+        Assert.Equal("8", Ports(form).Text);
+    }
+
+    [Fact]
     public void TheRadioButtonsSwitchColoursAndControls()
     {
         if (Child.Relaunched(this)) return;

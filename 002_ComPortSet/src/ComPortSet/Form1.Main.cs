@@ -116,9 +116,9 @@ namespace ComPortSet {
         SetPortCheck( kindflag );           // COM機器の接続ラジオボタンを設定する
 
         int portflag = RegXml.ReadPortNum_Reg();    //COMポート9以上か未満か
-        // A stored value of 8 or more checks the COM9 box; that fires the check-box handler, which
+        // A stored value of 9 or more checks the COM9 box; that fires the check-box handler, which
         // marks COM9–COM256 as selectable and fills the combo box from index 8.
-        if (portflag >= 8)
+        if (portflag >= 9)
         {
             COM9Up_checkBox.Checked = true;
         }
@@ -541,8 +541,8 @@ namespace ComPortSet {
         ComKindName KindName = GetComKindName(kindflag);  //列挙型で値をもらう
 
         // The probe is rerun for the new state; when the box is clear and no port from COM1–COM8
-        // opens, the list and [Auto-Detect] are left as they were.
-        if (SetEnableComportNum())
+        // opens, the list is emptied.
+        if (SetEnableComportNum() || !COM9Up_checkBox.Checked)
         {
             // [Auto-Detect] is available only for the COM1–COM8 range.
             AutoFind_button.Enabled = !COM9Up_checkBox.Checked;
