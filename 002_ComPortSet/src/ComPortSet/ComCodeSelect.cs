@@ -489,9 +489,7 @@ namespace ComPortSet {
 						if(mSeries == MachineKind.TR5x) {
 							retVal = TR57C_TR5_GetCode();
 						} else if(mSeries == MachineKind.TR5xS) {
-							retVal.mComKind = ComMachineKind.TR51S;
-							retVal.pKind = ComPortKind.RTR57C;
-							retVal.cmdState = ComCommandState.RTR57CommonCommand;
+							retVal = TR57C_TR5S_GetCode();
 						}
 					}
 				}
