@@ -147,10 +147,12 @@ public class LibraryTests
         Assert.True(ValidationData.Compare(Type.Integer, "9", "10") < 0);
         Assert.True(ValidationData.Compare(Type.String, "9", "10") > 0);
         Assert.Equal(-1, ValidationData.Compare(Type.Integer, "10", "ten"));
+        Assert.Equal(-1, ValidationData.Compare(Type.Integer, "ten", "10"));
 
         Assert.True(ValidationData.RangeCheck(Type.Double, "1.5", "1", "2"));
         Assert.False(ValidationData.RangeCheck(Type.Double, "2.5", "1", "2"));
         Assert.True(ValidationData.RangeCheck(Type.Integer, "-5", "", "2"));
         Assert.False(ValidationData.RangeCheck(Type.Integer, "1", "one", "2"));
+        Assert.False(ValidationData.RangeCheck(Type.Integer, "one", "1", "2"));
     }
 }

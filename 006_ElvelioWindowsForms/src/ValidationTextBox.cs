@@ -46,6 +46,7 @@ namespace Elvelio.Windows.Forms
             get { return _validation; }
             set 
             { 
+                _validation.ValidationError -= new EventHandler(OnValidationError);
                 _validation = value;
                 _validation.ValidationError += new EventHandler(OnValidationError);
             }

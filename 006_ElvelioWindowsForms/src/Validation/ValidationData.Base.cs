@@ -63,7 +63,7 @@ namespace Elvelio.Windows.Forms.Validation
         public virtual int Compare(string check)
         {
             object outvalue;
-            if (!TryParse(_type, check, out outvalue))
+            if (_data == null || !TryParse(_type, check, out outvalue))
                 return -1;
 
             IComparable mine = (IComparable)_data;
@@ -96,6 +96,8 @@ namespace Elvelio.Windows.Forms.Validation
             }
             else maxvalue = _data;
             IComparable data = (IComparable)_data;
+            if (data == null)
+                return false;
             if (data.CompareTo(minvalue) < 0)
                 return false;
             if (data.CompareTo(maxvalue) > 0)
