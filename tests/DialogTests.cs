@@ -251,8 +251,8 @@ public class DialogTests
         Assert.Equal("frame_ID", area(5, 20));
         Assert.Equal("frame_ID", area(w - 5, 20));
         Assert.Equal("button_ID", area(6, 20));
-        Assert.Equal("button_ID", area(57, 20));
-        Assert.Equal("frame_ID", area(58, 20));
+        Assert.Equal("button_ID", area(59, 20));
+        Assert.Equal("frame_ID", area(60, 20));
 
         Assert.Equal(0, num.Invoke(strip, new object[] { new Point(6, 20) }));
         Assert.Equal(0, num.Invoke(strip, new object[] { new Point(33, 20) }));

@@ -80,6 +80,7 @@ namespace JalroTix
             if (Count > 0)
             {
                 HostForm.Controls.Remove(this[Count - 1]);
+                this[Count - 1].Dispose();
                 // リストから要素を削除
                 List.RemoveAt(Count - 1);
                 return false;

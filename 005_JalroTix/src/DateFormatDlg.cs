@@ -236,6 +236,7 @@ namespace JalroTix
 				if (myProc != null)
 				{
 					 startFlag = true;
+					 myProc.Dispose();
 				}
 			}
 

@@ -472,7 +472,7 @@ namespace JalroTix
 					CloseFunc();
 					// プログラム終了。
 					this.Dispose();
-					continue;
+					return;
 				}
 
 				// ワイルドカードレジスタ判定。
@@ -573,6 +573,7 @@ namespace JalroTix
 				if (myProc != null)
 				{
 					 startFlag = true;
+					 myProc.Dispose();
 				}
 			}
 
@@ -597,6 +598,7 @@ namespace JalroTix
 				if (myProc != null)
 				{
 					startFlag = true;
+					myProc.Dispose();
 				}
 			}
 
@@ -632,6 +634,7 @@ namespace JalroTix
 				if (myProc != null)
 				{
 					 startFlag = true;
+					 myProc.Dispose();
 				}
 			}
 

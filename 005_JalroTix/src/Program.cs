@@ -107,6 +107,7 @@ namespace JalroTix
                         if (p != null)
                         {
                             bStart = true;
+                            p.Dispose();
                         }
                         else
                         {
@@ -120,6 +121,7 @@ namespace JalroTix
                         if (p != null)
                         {
                             bStart = true;
+                            p.Dispose();
                         }
                         else
                         {
@@ -158,7 +160,10 @@ namespace JalroTix
             System.Diagnostics.ProcessStartInfo s = new System.Diagnostics.ProcessStartInfo();
             Microsoft.Win32.RegistryKey r =
                 Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("http\\shell\\open\\command");
+            if (r == null || r.GetValue("") == null)
+                return false;
             string c = r.GetValue("").ToString();
+            r.Close();
             int n;
 
             if (c.StartsWith("\""))
@@ -181,6 +186,7 @@ namespace JalroTix
             
             if (p != null)
             {
+                p.Dispose();
                 return true;
             }
             else

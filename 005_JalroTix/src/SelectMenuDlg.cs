@@ -297,7 +297,7 @@ namespace JalroTix {
 			// null, which it does when no new process was started.
 			if (File.Exists(HelpPath)) {
 				System.Diagnostics.Process p = System.Diagnostics.Process.Start(HelpPath);
-				if (p != null) bRet = true;
+				if (p != null) { bRet = true; p.Dispose(); }
 			}
 
 			if (bRet == false) MessageBox.Show(resProperty.GetProperty("StartExeErr"),

@@ -35,6 +35,7 @@ namespace JalroTix {
 		private Point mouseWindowPos = new Point(0, 0);
 		private ToolTip toolTip1 = new ToolTip();
 		private Point wkMousePos = new Point();
+		private Cursor handCursor = null;
 
 		MyResProperty resProperty = new MyResProperty();
 
@@ -147,8 +148,8 @@ namespace JalroTix {
 				ret = clickRetID.frame_ID;
 			} else {
 				// ボタン部クリック
-				if (pos.X < ((rXML.allCount) * btnWSize + frameSize)) {
-					// Points past the last tool count as frame, for example X of 214 or more with
+				if (pos.X < ((rXML.allCount) * btnWSize + frameSize + 2)) {
+					// Points past the last tool count as frame, for example X of 216 or more with
 					// 8 tools.
 					ret = clickRetID.button_ID;
 				} else {
@@ -252,10 +253,13 @@ namespace JalroTix {
 		/// 矢印カーソル表示
 		/// </summary>
 		private void SetCursorIcon () {
-			Assembly myAssembly = Assembly.GetExecutingAssembly();
-			using (System.IO.Stream sup = myAssembly.GetManifestResourceStream("JalroTix.HandSpot.cur")) {
-				this.Cursor = new Cursor(sup);
+			if (handCursor == null) {
+				Assembly myAssembly = Assembly.GetExecutingAssembly();
+				using (System.IO.Stream sup = myAssembly.GetManifestResourceStream("JalroTix.HandSpot.cur")) {
+					handCursor = new Cursor(sup);
+				}
 			}
+			this.Cursor = handCursor;
 		}
 
 		private void OnMouseMove (object sender, MouseEventArgs e) {
