@@ -160,10 +160,13 @@ namespace JalroTix
             System.Diagnostics.ProcessStartInfo s = new System.Diagnostics.ProcessStartInfo();
             Microsoft.Win32.RegistryKey r =
                 Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("http\\shell\\open\\command");
-            if (r == null || r.GetValue("") == null)
+            if (r == null)
                 return false;
-            string c = r.GetValue("").ToString();
+            object command = r.GetValue("");
             r.Close();
+            if (command == null)
+                return false;
+            string c = command.ToString();
             int n;
 
             if (c.StartsWith("\""))
