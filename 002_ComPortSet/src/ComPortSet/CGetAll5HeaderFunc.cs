@@ -73,7 +73,7 @@ namespace ComPortSet
             this.m_gHeaderData_RTR5.CMachineNumber = IngHeaderData.CMachineNumber;
             this.m_gHeaderData_RTR5.WrFreq = IngHeaderData.WrFreq;
 
-            if( IngHeaderData.MachineType != 88)
+            if( IngHeaderData.MachineType != dDef.Def_RTR53_Header)
             {
                 this.m_gHeaderData_RTR5.LTempr = IngHeaderData.LTempr;
                 this.m_gHeaderData_RTR5.UTempr = IngHeaderData.UTempr;
@@ -262,7 +262,7 @@ namespace ComPortSet
             this.m_gHeaderData_ALL.AllByteCount = hData.AllByteCount;
             this.m_gHeaderData_ALL.MoisSlope = hData.MoisSlope;
 
-            if(this.m_gHeaderData_ALL.MachineType == 88)
+            if(this.m_gHeaderData_ALL.MachineType == dDef.Def_RTR53_Header)
             {
                 this.m_gHeaderData_ALL.LHumi = Convert.ToByte( ( this.m_gHeaderData_ALL.LTempr & 0xff00 ) >> 8 );
                 this.m_gHeaderData_ALL.LTempr = Convert.ToByte( this.m_gHeaderData_ALL.LTempr & 0xff );

@@ -135,7 +135,7 @@ namespace ComPortSet {
 				if(res) {
 					CGetTR50UInfo_Data getInfo = new CGetTR50UInfo_Data();
 					if(DllWrapper.TdRTR50_CS.TdTR50U_GetTR50UInfo(getInfo)) {
-						if(getInfo.m_DeviceCode == 1091) {
+						if(getInfo.m_DeviceCode == dDef.Def_TR50U_HW) {
 							retVal = ComPortKind.TR50U;
 							break;
 						} else if(i == 1) {
@@ -246,11 +246,11 @@ namespace ComPortSet {
 		//************************************************************************
 		public ComMachineKind GetMachineKind_FromCode_TR5x(ushort mCode) {
 			switch(mCode) {
-				case 81:
+				case dDef.Def_TR51_HW:
 					return ComMachineKind.TR51;
-				case 80:
+				case dDef.Def_TR51A_HW:
 					return ComMachineKind.TR51A;
-				case 82:
+				case dDef.Def_TR52_HW:
 					return ComMachineKind.TR52;
 				default:
 					return ComMachineKind.NoCode;	//機種判別不能
@@ -264,10 +264,10 @@ namespace ComPortSet {
 		//************************************************************************
 		public ComMachineKind GetMachineKind_FromCode_RTR5x(ushort mCode) {
 			switch(mCode) {
-				case 9220: return ComMachineKind.RTR51;
-				case 9476: return ComMachineKind.RTR52;
-				case 13572:return ComMachineKind.RTR53;
-				case 13060:return ComMachineKind.RVR52;
+				case dDef.Def_RTR51_HW: return ComMachineKind.RTR51;
+				case dDef.Def_RTR52_HW: return ComMachineKind.RTR52;
+				case dDef.Def_RTR53_HW:return ComMachineKind.RTR53;
+				case dDef.Def_RVR52_HW:return ComMachineKind.RVR52;
 				default:
 					return ComMachineKind.NoCode;	//機種判別不能
 			}
@@ -279,8 +279,8 @@ namespace ComPortSet {
 		//************************************************************************
 		public ComMachineKind GetMachineKind_FromCode_TR5xS(ushort mCode) {
 			switch(mCode) {
-				case 20720:return ComMachineKind.TR51S;
-				case 21232:return ComMachineKind.TR52S;
+				case dDef.Def_TR51S_HW:return ComMachineKind.TR51S;
+				case dDef.Def_TR52S_HW:return ComMachineKind.TR52S;
 				default:
 					return ComMachineKind.NoCode;	//機種判別不能
 			}
@@ -292,9 +292,9 @@ namespace ComPortSet {
 		//************************************************************************
 		private ComMachineKind GetMachineKind_FromCode_TR5xS_57(ushort mCode) {
 			switch(mCode) {
-				case 20976:return ComMachineKind.TR51S;
-				case 20720:return ComMachineKind.TR51S;
-				case 21232:return ComMachineKind.TR52S;
+				case dDef.Def_TR51_57_HW:return ComMachineKind.TR51S;
+				case dDef.Def_TR51S_HW:return ComMachineKind.TR51S;
+				case dDef.Def_TR52S_HW:return ComMachineKind.TR52S;
 				default:
 					return ComMachineKind.NoCode;	//機種判別不能
 			}
@@ -306,9 +306,9 @@ namespace ComPortSet {
 		//************************************************************************
 		private ComMachineKind GetMachineKind_FromCode_TR5x_57(ushort mCode) {
 			switch(mCode) {
-				case 20976:return ComMachineKind.TR51;
-				case 20720:return ComMachineKind.TR51A;
-				case 21232:return ComMachineKind.TR52;
+				case dDef.Def_TR51_57_HW:return ComMachineKind.TR51;
+				case dDef.Def_TR51A_57_HW:return ComMachineKind.TR51A;
+				case dDef.Def_TR52_57_HW:return ComMachineKind.TR52;
 				default:
 					return ComMachineKind.NoCode;	//機種判別不能
 			}
