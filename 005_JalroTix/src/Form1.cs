@@ -307,7 +307,7 @@ namespace JalroTix
 				this.tStrip.Items.Add(t);
 
 				//初期状態、Checked Buttonの設定。
-				if (m_mdlDispState[counter]==1)
+				if (m_mdlDispState[counter]==(int)ModuleState.IS_ON)
 				{
 					t.Checked = true;
 				}
@@ -381,7 +381,7 @@ namespace JalroTix
 				// All Disp.
 				for (int i=0;i<rXML.allCount;i++)
 				{
-					m_mdlDispState[i] = 1;
+					m_mdlDispState[i] = (byte)ModuleState.IS_ON;
 				}
 			}
 
@@ -660,7 +660,7 @@ namespace JalroTix
 			// 判定式。
 			if (m_mdlDispState[(int)((ToolStripButton)sender).Tag] == 0)
 			{
-				tglFlag = 1;
+				tglFlag = (byte)ModuleState.IS_ON;
 			}
 
 			// 反転
@@ -675,7 +675,7 @@ namespace JalroTix
 			// The toolbar item index advances in step with the array index, one item per byte.
 			foreach(byte b in m_mdlDispState)
 			{
-				if (b==1)
+				if (b==(int)ModuleState.IS_ON)
 				{
 					((ToolStripButton)tStrip.Items[counter++]).Checked = true;
 				}
@@ -812,10 +812,10 @@ namespace JalroTix
 			ap.SetDispModule(this.m_mdlDispState);
 
 			// ToolBarのoff固定判定。
-			byte dispToolbar = 0;
+			byte dispToolbar = (byte)TollBar_State.TTS_OFF;
 			if (this.m_dispToolbarFlag == true)
 			{
-				dispToolbar = 1;
+				dispToolbar = (byte)TollBar_State.TTS_ON;
 			}
 			ap.SetDispToolBar(dispToolbar);
 		

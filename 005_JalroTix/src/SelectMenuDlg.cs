@@ -272,7 +272,7 @@ namespace JalroTix {
 			// is assigned back through HostForm.mdlDisp so the host receives the result.
 			for (int ii = 0; ii < chkButton.Length; ii++) {
 				if (chkButton[ii].Checked) {
-					m_mdlDispState[ii] = 1;
+					m_mdlDispState[ii] = (byte)ModuleState.IS_ON;
 				} else {
 					m_mdlDispState[ii] = 0;
 				}

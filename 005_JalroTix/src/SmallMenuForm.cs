@@ -246,7 +246,7 @@ namespace JalroTix {
 			}
 
 			AplInfo APLinfo = new AplInfo();
-			APLinfo.SetWindowKind(1);
+			APLinfo.SetWindowKind((int)WindowKind.WK_SMALLWINDOW);
 		}
 
 		/// <summary>
