@@ -284,7 +284,6 @@ namespace JalroTix
 			foreach(string s in imageName)
 			{
 				ToolStripButton t = new ToolStripButton();
-				t = new ToolStripButton();
 				t.CheckOnClick = true;
 				// Image default display.
 				t.DisplayStyle = ToolStripItemDisplayStyle.Image;
@@ -415,11 +414,8 @@ namespace JalroTix
 
 		private void OnFormResize(object sender, System.EventArgs e)
 		{
-			// トリガー
-			System.Windows.Forms.Control ctrl = (Control)sender;
-
 			// Resize時の再配置。
-			Movebutton(ctrl);	
+			Movebutton((Control)sender);	
 		}
 
 		/// <summary>
@@ -510,10 +506,9 @@ namespace JalroTix
 		{
 			// Window枠込みのWindows標準サイズ取得
 			System.Drawing.Size newForm;
-			System.Drawing.Size tempForm = this.Size;
 			// Width is kept, and only the height changes by the toolbar height. For example, 300
 			// becomes 325 with a 25-pixel toolbar shown, or 275 when it is hidden.
-			newForm = new System.Drawing.Size(tempForm.Width, this.Size.Height);
+			newForm = new System.Drawing.Size(this.Size.Width, this.Size.Height);
 
 			// チェックによる、ツールバー表示制御と、ウィンドウサイズ。
 			if ((((ToolStripMenuItem)s).Checked) == true)
@@ -522,8 +517,7 @@ namespace JalroTix
 				this.m_dispToolbarFlag = true;
 
 				// Change Window size.
-				System.Drawing.Size bsForm = this.Size;
-				newForm.Height = bsForm.Height + this.tStrip.Height;
+				newForm.Height = this.Size.Height + this.tStrip.Height;
 				this.Size = newForm;
 			}
 			else
@@ -721,7 +715,7 @@ namespace JalroTix
 			// 定義数回数分実行、条件分岐による。
 			for(int i=0;i < MyControlArray.Count;i++)
 			{
-				if ((int)m_mdlDispState[i] == (int)ModuleState.IS_ON)
+				if (m_mdlDispState[i] == (int)ModuleState.IS_ON)
 				{
 					this.MyControlArray[i].Visible = true;
 

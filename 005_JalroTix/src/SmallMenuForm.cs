@@ -91,7 +91,7 @@ namespace JalroTix {
 
 		private Size GetSmallMenuBmpSize () {
 			string SMmdl = resProperty.GetProperty("Def_MyResource_smallMenu");
-			this.BackgroundImage = (System.Drawing.Bitmap)resProperty.GetPropBitmap(SMmdl, "SmallMenu");
+			this.BackgroundImage = resProperty.GetPropBitmap(SMmdl, "SmallMenu");
 			return new Size(this.BackgroundImage.Width, this.BackgroundImage.Height);
 		}
 
