@@ -64,7 +64,7 @@ namespace ComPortSet
             chType2 = 0;
             chType1 = 13;
             MachineType = 81;  //--他機種用
-            MvAvrg = (byte)0;
+            MvAvrg = 0;
             BatteryTime = 0;
             RecStartMode = 0;
             RecMode = 0;

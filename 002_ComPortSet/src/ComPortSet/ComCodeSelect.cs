@@ -82,8 +82,7 @@ namespace ComPortSet {
 		// 改訂日：2009/12/25
 		//************************************************************************
 		public bool SetBaudRateTR5xS(ushort bRate) {
-			bool flag = false;
-			flag = true;
+			bool flag = true;
 			if((selectMInfo.sComPortKind_prp == ComPortKind.TR50U)
 				&& (GetSeriesCode(selectMInfo.sComMachineKind_prp) == MachineKind.TR5xS)) {
 				flag = DllWrapper.TdRTR50_CS.TdTR50U_Get5sChgComSpeed_FibCom(

@@ -564,9 +564,7 @@ namespace ComPortSet {
     /// <param name="k">列挙子</param>
     /// <returns>ダイアログ表示文字列</returns>
     private string AutoFindMessage(ComKindName k) {
-		string rstrSeriesName    = "";
-
-		rstrSeriesName = "DataCollector";
+		string rstrSeriesName = "DataCollector";
 
         string com = "USB";
 
@@ -586,9 +584,7 @@ namespace ComPortSet {
     /// </summary>
     /// <returns>ダイアログ表示文字列</returns>
     private string AutoFindErrMessage() {
-        string seriesName = "";
-
-		seriesName = "DataCollector";
+        string seriesName = "DataCollector";
 		
         // The failure text uses the same fixed series name as the success text.
         return String.Format(
@@ -602,9 +598,7 @@ namespace ComPortSet {
     /// <param name="comNum">COMポート番号</param>
     /// <returns>ダイアログ表示文字列</returns>
     private string MakeSearchText( int comNum ) {
-		string rstrSeriesName    = "";
-
-		rstrSeriesName = "DataCollector";
+		string rstrSeriesName = "DataCollector";
         
         string com = "USB";
         if ( USBRadioButton.Checked ) {

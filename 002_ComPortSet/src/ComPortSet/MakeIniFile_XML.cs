@@ -96,7 +96,6 @@ namespace ComPortSet
                         try
                         {
                             string fname = tmpSpath + "\\RegIniTR57.xml";
-                            CommonUty CMyUty = new CommonUty();
 
                             XmlTextWriter xmlw = new XmlTextWriter(fname, null);
                             xmlw.WriteStartDocument(true);
@@ -421,8 +420,6 @@ namespace ComPortSet
         }
         void SetIniFileToRecStartTable_TR5()
         {
-            CommonUty CMyUty = new CommonUty();
-
             string buf;
 
             for (int i = 0; i < 2; i++)
@@ -452,8 +449,6 @@ namespace ComPortSet
 
         void SetIniFileToRecStartTable_RTR5()
         {
-            CommonUty CMyUty = new CommonUty();
-
             string buf;
 
             for (int i = 0; i < 2; i++)
@@ -497,8 +492,6 @@ namespace ComPortSet
         }
         void SetIniFileToRecStartTable_TR5S()
         {
-            CommonUty CMyUty = new CommonUty();
-
             string buf;
 
             for (int i = 0; i < 2; i++)
