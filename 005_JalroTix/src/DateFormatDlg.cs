@@ -224,12 +224,12 @@ namespace JalroTix
 			// Get current directory path
 			string exePath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
 			// Get Help.exe full path.
-			string curePath = exePath + "\\FenteViaRecorder.chm";
+			string fullPath = exePath + "\\FenteViaRecorder.chm";
 
 			// Process.Start on a .chm path opens it with its associated program.
-			if (System.IO.File.Exists(curePath))
+			if (System.IO.File.Exists(fullPath))
 			{
-				Process myProc = System.Diagnostics.Process.Start(curePath);
+				Process myProc = System.Diagnostics.Process.Start(fullPath);
 				
 				// A null result means no new process was started, and it is treated the same as a
 				// missing file.

@@ -558,11 +558,11 @@ namespace JalroTix
 			// Get current directory path
 			string exePath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
 			// Get Help.exe full path.
-			string curePath = exePath + "\\TdUpdateTool.exe";
+			string fullPath = exePath + "\\TdUpdateTool.exe";
 
-			if (System.IO.File.Exists(curePath))
+			if (System.IO.File.Exists(fullPath))
 			{
-				Process myProc = System.Diagnostics.Process.Start(curePath);
+				Process myProc = System.Diagnostics.Process.Start(fullPath);
 				
 				if (myProc != null)
 				{
@@ -619,11 +619,11 @@ namespace JalroTix
 			// Get current directory path
 			string exePath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
 			// Get Help.exe full path.
-			string curePath = exePath + "\\" + helpName;
+			string fullPath = exePath + "\\" + helpName;
 
-			if (System.IO.File.Exists(curePath))
+			if (System.IO.File.Exists(fullPath))
 			{
-				Process myProc = System.Diagnostics.Process.Start(curePath);
+				Process myProc = System.Diagnostics.Process.Start(fullPath);
 				
 				if (myProc != null)
 				{

@@ -90,8 +90,8 @@ namespace JalroTix {
 		/// <returns>Size</returns>
 
 		private Size GetSmallMenuBmpSize () {
-			string SMmdl = resProperty.GetProperty("Def_MyResource_smallMenu");
-			this.BackgroundImage = resProperty.GetPropBitmap(SMmdl, "SmallMenu");
+			string resBase = resProperty.GetProperty("Def_MyResource_smallMenu");
+			this.BackgroundImage = resProperty.GetPropBitmap(resBase, "SmallMenu");
 			return new Size(this.BackgroundImage.Width, this.BackgroundImage.Height);
 		}
 

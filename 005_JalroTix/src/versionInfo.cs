@@ -58,7 +58,7 @@ namespace JalroTix {
 		/// ダイアログの背景に設定します。
 		/// </summary>
 		private void SetBackgroundImage () {
-			string HDmdl = resProperty.GetProperty("Def_MyResource_VerBmp");
+			string resBase = resProperty.GetProperty("Def_MyResource_VerBmp");
 
 			// GetModules()[0] is this assembly's main module, so dir is the folder it was loaded
 			// from. The resources assembly must sit beside it, or LoadFrom throws.
@@ -66,7 +66,7 @@ namespace JalroTix {
 					GetModules()[0].FullyQualifiedName);
 			Assembly asm = Assembly.LoadFrom(dir + @"\JalroTixBase.resources.dll");
 
-			ResourceManager resMan = new ResourceManager(HDmdl, asm);
+			ResourceManager resMan = new ResourceManager(resBase, asm);
 			// If the resource is missing, GetObject returns null and the bmp.Size read below
 			// throws.
 			Bitmap bmp = (System.Drawing.Bitmap)resMan.GetObject("VersionBmp");
