@@ -57,7 +57,7 @@ namespace Elvelio.Windows.Forms.Validation
             {
                 ValidationProperty vProp = (ValidationProperty)value;
 
-                ConstructorInfo cInfo2 = typeof(ValidationProperty).GetConstructor(
+                ConstructorInfo cInfo = typeof(ValidationProperty).GetConstructor(
                     new Type[] { 
                     typeof(ValidationData.ValidationDataType), 
                     typeof(bool), 
@@ -83,9 +83,9 @@ namespace Elvelio.Windows.Forms.Validation
                     typeof(ErrorProvider)
                 });
 
-                if (cInfo2 != null)
+                if (cInfo != null)
                 {
-                    return new InstanceDescriptor(cInfo2, new object[] { 
+                    return new InstanceDescriptor(cInfo, new object[] { 
                     vProp.ValidationType ,
                     vProp.EnableRequiredFieldValidator,
                     vProp.EnableCompareValidator,
