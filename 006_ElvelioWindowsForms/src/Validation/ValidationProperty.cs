@@ -702,7 +702,7 @@ namespace Elvelio.Windows.Forms.Validation
         public bool DoValidating(Control control, string text)
         {
 
-            string temp;
+            string tempMin;
             string tempMax;
             string minView;
             string maxView;
@@ -780,13 +780,13 @@ namespace Elvelio.Windows.Forms.Validation
 
                 if (_enableRangeValidator)
                 {
-                    temp = _minimumValue;
+                    tempMin = _minimumValue;
                     tempMax = _maximumValue;
                     minView = _minimumValue;
                     maxView = _maximumValue;
                     if (_controlToMinimum != null)
                     {
-                        temp = _controlToMinimum.Text;
+                        tempMin = _controlToMinimum.Text;
                         minView = _minimumControlItemName;
                     }
                     if (_controlToMaximum != null)
@@ -795,9 +795,9 @@ namespace Elvelio.Windows.Forms.Validation
                         maxView = _maximumControlItemName;
                     }
 
-                    if (!(string.IsNullOrEmpty(temp) && string.IsNullOrEmpty(tempMax)))
+                    if (!(string.IsNullOrEmpty(tempMin) && string.IsNullOrEmpty(tempMax)))
                     {
-                        if (!ValidationData.RangeCheck(_validationType, text, temp, tempMax))
+                        if (!ValidationData.RangeCheck(_validationType, text, tempMin, tempMax))
                         {
                             if (string.IsNullOrEmpty(_rangeErrorMessage))
                             {
