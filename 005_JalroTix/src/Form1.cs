@@ -508,7 +508,7 @@ namespace JalroTix
 			System.Drawing.Size newForm;
 			// Width is kept, and only the height changes by the toolbar height. For example, 300
 			// becomes 325 with a 25-pixel toolbar shown, or 275 when it is hidden.
-			newForm = new System.Drawing.Size(this.Size.Width, this.Size.Height);
+			newForm = this.Size;
 
 			// チェックによる、ツールバー表示制御と、ウィンドウサイズ。
 			if ((((ToolStripMenuItem)s).Checked) == true)
