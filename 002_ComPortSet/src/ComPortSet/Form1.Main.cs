@@ -542,19 +542,18 @@ namespace ComPortSet {
 
         // The probe is rerun for the new state; when the box is clear and no port from COM1–COM8
         // opens, the list is emptied.
-        if (SetEnableComportNum() || !COM9Up_checkBox.Checked)
-        {
-            // [Auto-Detect] is available only for the COM1–COM8 range.
-            AutoFind_button.Enabled = !COM9Up_checkBox.Checked;
+        SetEnableComportNum();
 
-            if (COM9Up_checkBox.Checked)
-            {
-                SetRS232CComNumCombBox(8, maxComNum);
-            }
-            else
-            {
-                SetRS232CComNumCombBox(0, 8);
-            }
+        // [Auto-Detect] is available only for the COM1–COM8 range.
+        AutoFind_button.Enabled = !COM9Up_checkBox.Checked;
+
+        if (COM9Up_checkBox.Checked)
+        {
+            SetRS232CComNumCombBox(8, maxComNum);
+        }
+        else
+        {
+            SetRS232CComNumCombBox(0, 8);
         }
 
     }
